@@ -120,8 +120,8 @@ namespace MellaFen.Client.GlobalKeyBorad
 		
 		/// <summary>
 		/// Runs forever on a pool thread. CMDType 1 moves the form to "x,y"; other commands match
-		/// "hide" or "show" in any case, and unknown values are ignored. An exception shows a
-		/// message box and the loop continues.
+		/// "hide" or "show" in any case, and unknown values are ignored. The form is changed on
+		/// its own thread (Invoke). An exception shows a message box and the loop continues.
 		/// </summary>
 		private void _receiveRun() {
 			while (true) {
@@ -130,11 +130,11 @@ namespace MellaFen.Client.GlobalKeyBorad
 					KeyBoardCMD cmd = KeyBoardObject.GetKeyBoardCmd();
 					if (cmd != null) {
 						if (cmd.CMDType == 1) {
-							this.Location = new Point(Convert.ToInt32(cmd.CMDValue.Split(new char[] {','})[0]), Convert.ToInt32(cmd.CMDValue.Split(new char[] {','})[1]));
+							this.Invoke(new Action(() => this.Location = new Point(Convert.ToInt32(cmd.CMDValue.Split(new char[] {','})[0]), Convert.ToInt32(cmd.CMDValue.Split(new char[] {','})[1]))));
 						} else if (cmd.CMDValue.ToLower() == "hide") {
-							this.Hide();
+							this.Invoke(new Action(this.Hide));
 						} else if (cmd.CMDValue.ToLower() == "show") {
-							this.Show();
+							this.Invoke(new Action(this.Show));
 						}
 					}
 				} catch(Exception e) {

@@ -21,9 +21,8 @@ namespace MellaFen.Promotion.Pro
         public static bool MachiningAfterPLU<T>(List<PromotionWorking> lstPlan, List<T> lstSale, T currentSale, PromotionAffect affect)
             where T : ISale
         {
-            // Each PLU promotion kind is resolved by reflection to a class in this namespace whose
-            // name equals the enum member name, so renaming a class or enum member breaks the
-            // lookup.
+            // Each PLU promotion kind is resolved by reflection to the class in this namespace that
+            // EnumHelper.PromotionTransNo names for it.
             PosDiscountType[] pluPromotions = EnumHelper.GetAllPLUPromotions();
             var asmNow = Assembly.GetExecutingAssembly();
             var nowNamespace = typeof(PromotionsSpecPrice).Namespace;
@@ -34,7 +33,7 @@ namespace MellaFen.Promotion.Pro
                 // The instance is used without a null check, so every value from
                 // GetAllPLUPromotions must map to a parameterless class implementing
                 // IPLUPromotion.
-                var instance = asmNow.CreateInstance(string.Format("{0}.{1}", nowNamespace, eo.ToString())) as IPLUPromotion;
+                var instance = asmNow.CreateInstance(string.Format("{0}.{1}", nowNamespace, EnumHelper.PromotionTransNo(eo))) as IPLUPromotion;
                 instance.Compute(lstPlan, lstSale, currentSale, affect);
             }
 
@@ -57,7 +56,7 @@ namespace MellaFen.Promotion.Pro
             var costOverPlans = new List<PromotionCostOver<T>>();
             foreach (PosDiscountType eo in accountPromotions)
             {
-                string typeName = string.Format("{0}.{1}", nowNamespace, eo.ToString());
+                string typeName = string.Format("{0}.{1}", nowNamespace, EnumHelper.PromotionTransNo(eo));
 
                 var tp = asmNow.GetType(typeName);
 

@@ -1457,7 +1457,7 @@ namespace ViceDisplay
             dictionaryValue.Add("double_module", vl);
             vl = new List<string>();
             vl.Add(sParam.IsFullScreenPlay ? "1" : "0");
-            dictionaryValue.Add("double_FullScreen", vl);
+            dictionaryValue.Add("double_fullscreen", vl);
             vl = new List<string>();
             vl.Add(sParam.IsUseItemPic ? "1" : "0");
             dictionaryValue.Add("display_item_pic", vl);
@@ -1520,7 +1520,7 @@ namespace ViceDisplay
             dictionaryValue.Add("double_module", vl);
             vl = new List<string>();
             vl.Add(sParam.IsFullScreenPlay ? "1" : "0");
-            dictionaryValue.Add("double_FullScreen", vl);
+            dictionaryValue.Add("double_fullscreen", vl);
             vl = new List<string>();
             vl.Add(sParam.IsUseItemPic ? "1" : "0");
             dictionaryValue.Add("display_item_pic", vl);
@@ -1596,7 +1596,7 @@ namespace ViceDisplay
             dictionaryValue.Add("double_module", vl);
             vl = new List<string>();
             vl.Add(sParam.IsFullScreenPlay ? "1" : "0");
-            dictionaryValue.Add("double_FullScreen", vl);
+            dictionaryValue.Add("double_fullscreen", vl);
             vl = new List<string>();
             vl.Add(sParam.IsUseItemPic ? "1" : "0");
             dictionaryValue.Add("display_item_pic", vl);
@@ -1658,7 +1658,7 @@ namespace ViceDisplay
             dictionaryValue.Add("double_module", vl);
             vl = new List<string>();
             vl.Add(sParam.IsFullScreenPlay ? "1" : "0");
-            dictionaryValue.Add("double_FullScreen", vl);
+            dictionaryValue.Add("double_fullscreen", vl);
             vl = new List<string>();
             vl.Add(sParam.IsUseItemPic ? "1" : "0");
             dictionaryValue.Add("display_item_pic", vl);
@@ -1722,7 +1722,7 @@ namespace ViceDisplay
             dictionaryValue.Add("double_module", vl);
             vl = new List<string>();
             vl.Add(sParam.IsFullScreenPlay ? "1" : "0");
-            dictionaryValue.Add("double_FullScreen", vl);
+            dictionaryValue.Add("double_fullscreen", vl);
             vl = new List<string>();
             vl.Add(sParam.IsUseItemPic ? "1" : "0");
             dictionaryValue.Add("display_item_pic", vl);

@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace MellaFen.Client.GlobalKeyBorad
+{
+    static class Program
+    {
+        /// <summary>
+        /// args[0] is the keyboard's position "x,y"; FrmKeyBoard keeps the designer's when it
+        /// can't read it.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FrmKeyBoard(args));
+        }
+    }
+}
