@@ -75,7 +75,7 @@ namespace MellaFen.WebApi.Client.Common
     public static class DataTableExtensions
     {
         /// <summary>
-        /// 每行转换为一个 T：列对应同名属性，DBNull 保持默认值
+        /// 每行转换为一个 T：列对应同名属性，DBNull 保持默认值；数值与枚举（值或名称）按属性类型转换
         /// </summary>
         public static IList<T> ConvertTo<T>(this DataTable table) where T : new()
         {
@@ -91,8 +91,7 @@ namespace MellaFen.WebApi.Client.Common
                         continue;
                     }
                     Type type = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
-                    object value = type.IsEnum ? Enum.ToObject(type, Convert.ChangeType(row[column], Enum.GetUnderlyingType(type)))
-                        : Convert.ChangeType(row[column], type);
+                    object value = type.IsEnum ? Enum.Parse(type, row[column].ToString()) : Convert.ChangeType(row[column], type);
                     prop.SetValue(obj, value, null);
                 }
                 list.Add(obj);
