@@ -1,0 +1,2 @@
+// StartParam, SettingManager and the IPC ports are process-wide, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
