@@ -15,6 +15,9 @@ namespace MellaFen.Client.GlobalKeyBorad
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FrmKeyBoard(args));
+            // Ends the receiving loop with the form: Mono would abort it on its way out, and its
+            // catch would then hold the process open with a message box.
+            Environment.Exit(0);
         }
     }
 }

@@ -71,18 +71,15 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void K5_TheCloseKeyClosesTheKeyboard()
+        public void K5_TheCloseKeyEndsTheHelper()
         {
-            var form = new Form();
-            var keyboard = new FullKeyBoard();
-            form.Controls.Add(keyboard);
-            bool closed = false;
-            form.FormClosed += (s, e) => closed = true;
-            form.Show();
-
-            TestUtil.Raise(Key(keyboard, "btnClose"), "OnClick", EventArgs.Empty);
-
-            Assert.True(TestUtil.WaitUntil(() => closed));
+            using (var helper = new Child("MellaFen.Client.GlobalKeyBorad.exe", "\"0,0\""))
+            {
+                Assert.True(TestUtil.WaitUntil(() => TestUtil.Xdotool("search --onlyvisible --name FrmKeyBoard") != ""));
+                // The middle of the close key, whose designer bounds are (30,210) to (112,304).
+                TestUtil.Xdotool("mousemove --sync 71 257 click 1");
+                Assert.True(helper.Process.WaitForExit(10000));
+            }
         }
 
         [Fact]
