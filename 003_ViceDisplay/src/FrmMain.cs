@@ -118,8 +118,10 @@ namespace ViceDisplay
         void tmrIpc_Tick(object sender, EventArgs e)
         {
             ViceCMD cmd;
+            bool saleChanged = false;
             while ((cmd = ViceObject.GetViceCmd()) != null)
             {
+                saleChanged |= cmd.CMDType != 2;
                 if (cmd.CMDType == 1)
                 {
                     _items = cmd.Items ?? new List<ViceItem>();
@@ -138,6 +140,10 @@ namespace ViceDisplay
                     _items = new List<ViceItem>();
                     _totalAmt = 0;
                 }
+            }
+            // 明细只在本次取完消息后重建一次
+            if (saleChanged)
+            {
                 this.dgvItems.Rows.Clear();
                 if (_items.Count > 0)
                 {

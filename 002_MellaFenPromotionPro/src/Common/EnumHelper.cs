@@ -80,13 +80,17 @@ namespace MellaFen.WebApi.Client.Common
         public static IList<T> ConvertTo<T>(this DataTable table) where T : new()
         {
             var list = new List<T>();
+            // 列与属性的对应只查一次
+            var columns = table.Columns.Cast<DataColumn>().Select(f => new { Column = f, Property = typeof(T).GetProperty(f.ColumnName) })
+                .Where(f => f.Property != null && f.Property.CanWrite).ToList();
             foreach (DataRow row in table.Rows)
             {
                 var obj = new T();
-                foreach (DataColumn column in table.Columns)
+                foreach (var pair in columns)
                 {
-                    PropertyInfo prop = typeof(T).GetProperty(column.ColumnName);
-                    if (prop == null || !prop.CanWrite || row[column] == DBNull.Value)
+                    DataColumn column = pair.Column;
+                    PropertyInfo prop = pair.Property;
+                    if (row[column] == DBNull.Value)
                     {
                         continue;
                     }
