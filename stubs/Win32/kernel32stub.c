@@ -21,15 +21,12 @@ static char *trim(char *s)
 /* Returns 1 when the trimmed line is "[section]". */
 static int is_section(const char *line, const char *section)
 {
-    char buf[1024], *t;
-    size_t n;
-    strncpy(buf, line, sizeof buf - 1);
-    buf[sizeof buf - 1] = '\0';
-    t = trim(buf);
-    n = strlen(t);
-    if (n < 2 || t[0] != '[' || t[n - 1] != ']') return 0;
-    t[n - 1] = '\0';
-    return section == NULL || strcasecmp(trim(t + 1), section) == 0;
+    char *buf = strdup(line), *t = trim(buf);
+    size_t n = strlen(t);
+    int r = n >= 2 && t[0] == '[' && t[n - 1] == ']';
+    if (r && section != NULL) { t[n - 1] = '\0'; r = strcasecmp(trim(t + 1), section) == 0; }
+    free(buf);
+    return r;
 }
 
 /* Returns the value part when the line is "key=value", else NULL. */
@@ -45,47 +42,45 @@ static char *key_value(char *line, const char *key)
 int GetPrivateProfileString(const char *section, const char *key, const char *def,
                             char *retVal, int size, const char *file)
 {
-    char line[1024];
+    char *line = NULL;
+    size_t cap = 0;
     const char *found = def ? def : "";
-    char value[1024];
     int in_section = 0;
     FILE *f = fopen(file, "r");
     if (f != NULL) {
-        while (fgets(line, sizeof line, f)) {
+        while (getline(&line, &cap, f) != -1) {
             char *v;
             if (is_section(line, NULL)) { in_section = is_section(line, section); continue; }
-            if (in_section && (v = key_value(line, key)) != NULL) {
-                strncpy(value, v, sizeof value - 1);
-                value[sizeof value - 1] = '\0';
-                found = value;
-                break;
-            }
+            if (in_section && (v = key_value(line, key)) != NULL) { found = v; break; }
         }
         fclose(f);
     }
-    if (size <= 0) return 0;
-    strncpy(retVal, found, size - 1);
-    retVal[size - 1] = '\0';
-    return (int)strlen(retVal);
+    if (size > 0) {
+        strncpy(retVal, found, size - 1);
+        retVal[size - 1] = '\0';
+    }
+    free(line);
+    return size > 0 ? (int)strlen(retVal) : 0;
 }
 
 long WritePrivateProfileString(const char *section, const char *key, const char *val, const char *file)
 {
-    char line[1024], copy[1024];
+    char *line = NULL, *copy = NULL;
     char *out = NULL;
-    size_t len = 0;
+    size_t len = 0, cap = 0;
     int in_section = 0, done = 0, has_section = 0;
     FILE *f = fopen(file, "r");
     FILE *mem = open_memstream(&out, &len);
     if (mem == NULL) return 0;
     if (f != NULL) {
-        while (fgets(line, sizeof line, f)) {
+        while (getline(&line, &cap, f) != -1) {
             if (is_section(line, NULL)) {
                 if (in_section && !done) { fprintf(mem, "%s=%s\n", key, val ? val : ""); done = 1; }
                 in_section = is_section(line, section);
                 has_section |= in_section;
             } else if (in_section && !done) {
-                strcpy(copy, line);
+                free(copy);
+                copy = strdup(line);
                 if (key_value(copy, key) != NULL) { fprintf(mem, "%s=%s\n", key, val ? val : ""); done = 1; continue; }
             }
             fputs(line, mem);
@@ -93,6 +88,8 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
         }
         fclose(f);
     }
+    free(line);
+    free(copy);
     if (!done) {
         if (!has_section) fprintf(mem, "[%s]\n", section);
         fprintf(mem, "%s=%s\n", key, val ? val : "");

@@ -148,7 +148,9 @@ namespace MellaFen.Tests
         [InlineData(ProductVerType.EBEAUTY5, "pos")]
         public void V5V6_TheLegacyIniListsAreReadWithoutXmlAndClearedAfterASave(ProductVerType edition, string section)
         {
-            File.WriteAllText(StartParam.IniFilePath, "[other]\nplayer_list=x.jpg\n[" + section + "]\ndouble_module=1\nplayer_list=a.jpg& b.mp4 &&c.txt\nadp_list= ad1&&ad2 \n");
+            // Lines over 1024 bytes are kept whole: a long list is read and cleared, a long line elsewhere stays.
+            string note = "note=" + new string('y', 3010);
+            File.WriteAllText(StartParam.IniFilePath, "[other]\nplayer_list=x.jpg\n" + note + "\n[" + section + "]\ndouble_module=1\nplayer_list=a.jpg& b.mp4 &&c.txt" + new string('&', 2000) + "\nadp_list= ad1&&ad2 \n");
 
             var loaded = Load(edition);
 
@@ -162,6 +164,8 @@ namespace MellaFen.Tests
             Assert.Equal("", IniFile.GetLocalSysParam(section, "adp_list", "none", StartParam.IniFilePath));
             Assert.Equal("x.jpg", IniFile.GetLocalSysParam("other", "player_list", "none", StartParam.IniFilePath));
 #pragma warning restore 612
+            Assert.Contains(note, File.ReadAllLines(StartParam.IniFilePath));
+            Assert.All(File.ReadAllLines(StartParam.IniFilePath), line => Assert.True(line.StartsWith("[") || line.Contains("=")));
         }
 
         [Fact]
