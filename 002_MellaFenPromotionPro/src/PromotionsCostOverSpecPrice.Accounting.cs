@@ -58,12 +58,12 @@ namespace MellaFen.Promotion.Pro
         }
 
         /// <summary>
-        /// 应用选中的方案：方案商品中参与促销的销售明细按应收价改为方案特价，并重算金额
+        /// 应用选中的方案：方案商品中参与促销、价格高于方案特价的销售明细改为方案特价，并重算金额
         /// </summary>
         public override bool AccountCompute<T>(List<T> lstSale, PromotionCostOver<T> costOverPlan, List<PromotionGift> selectedGiftLst)
         {
             var changed = false;
-            foreach (var sale in lstSale.Where(f => f.AllowPromotion && f.ItemId == costOverPlan.Plan.ItemId))
+            foreach (var sale in lstSale.Where(f => f.AllowPromotion && f.ItemId == costOverPlan.Plan.ItemId && f.Price > costOverPlan.Plan.SpecialPrice))
             {
                 this.ComputeFilished(sale, costOverPlan.Plan.SpecialPrice, costOverPlan.Plan.SheetNo, false);
                 ComputeFilished(sale, false);

@@ -169,12 +169,14 @@ namespace MellaFen.Promotion.Pro
             // A per-sale excess takes precedence over a member excess when both are set.
             var outOfQty = outOfSaleLimitedQty > 0 ? outOfSaleLimitedQty : outOfMemberLimitedQty;
 
-            // Keeps the within-cap quantity at the current price; e.g. 7 with excess 2 leaves 5.
-            currentSale.Qty = currentSale.Qty - outOfQty;
+            // Keeps the excess at the current price and computes the within-cap rest again; e.g. 7
+            // with excess 2 keeps 2 and computes 5.
+            var withinQty = currentSale.Qty - outOfQty;
+            currentSale.Qty = outOfQty;
             currentSale.Amount = (currentSale.Qty) * currentSale.Price;
 
             var newSale = (T)currentSale.Clone();
-            newSale.Qty = outOfQty;
+            newSale.Qty = withinQty;
             newSale.Price = newSale.OriginalPrice;
             newSale.Amount = newSale.Qty * newSale.Price;
             newSale.DiscountSheetNo = "";

@@ -76,7 +76,7 @@ namespace PromotionExample
 
     /// <summary>
     /// The cashier's pick on the console: lists the offers and gifts, reads the numbers of the
-    /// chosen offers (blank: none).
+    /// chosen offers (blank or unreadable: none).
     /// </summary>
     class ConsoleSelect : IPromotionWorkingSelect
     {
@@ -101,7 +101,8 @@ namespace PromotionExample
             }
             Console.Write("pick (numbers, blank for none): ");
             string input = Console.ReadLine() ?? string.Empty;
-            SelectedLst = input.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(f => Lst[int.Parse(f) - 1]).ToList();
+            int pick = 0;
+            SelectedLst = input.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).Where(f => int.TryParse(f, out pick) && pick >= 1 && pick <= Lst.Count).Select(f => Lst[int.Parse(f) - 1]).ToList();
             SelectedGiftLst = (GiftLst ?? new List<PromotionGift>()).Where(f => SelectedLst.Any(g => g.MasterId == f.MasterId)).ToList();
             Console.WriteLine();
             return SelectedLst.Any() ? DialogResult.OK : DialogResult.Cancel;

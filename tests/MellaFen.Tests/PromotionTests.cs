@@ -68,7 +68,7 @@ namespace MellaFen.Tests
         public void P2_CheckoutAppliesThePickedPlan()
         {
             var plans = new List<PromotionWorking> { Plan("CO1", PosDiscountType.POSCostOverSpecPrice, PromotionSheetRangeFlag.全场, 4, 8m, 50) };
-            var sales = new List<SaleFlow> { Line(1, 1, 2, 15m), Line(2, 4, 3, 10m) };
+            var sales = new List<SaleFlow> { Line(1, 1, 2, 15m), Line(2, 4, 3, 10m), Line(3, 4, 1, 7.5m) };
             var pick = new PickFirst();
 
             PromotionFactory.MachiningBeforeAccount(plans, sales, pick);
@@ -77,6 +77,7 @@ namespace MellaFen.Tests
             Assert.Equal(15m, sales[0].Price);
             Assert.Equal(8m, sales[1].Price);
             Assert.Equal(24m, sales[1].Amount);
+            Assert.Equal(7.5m, sales[2].Price);
             Assert.Equal(PosDiscountType.POSCostOverSpecPrice, sales[1].DiscountType);
         }
 
@@ -148,6 +149,13 @@ namespace MellaFen.Tests
             Assert.Equal(7.5m, sales[0].Amount);
             Assert.Equal(1m, sales[1].Qty);
             Assert.Equal(3m, sales[1].Price);
+
+            // One line past a cap of 2: the 2 within the cap at the special price, the rest as it was.
+            plans.Add(Plan("SP2", PosDiscountType.POSSpecPrice, PromotionSheetRangeFlag.Goods, 2, 1.5m));
+            plans[1].SaleLimited = 2;
+            Scan(plans, sales, Line(3, 2, 5, 2m));
+            Assert.Equal(new[] { 3m, 2m }, sales.Skip(2).Select(f => f.Qty));
+            Assert.Equal(new[] { 2m, 1.5m }, sales.Skip(2).Select(f => f.Price));
         }
 
         [Fact]
@@ -207,6 +215,7 @@ namespace MellaFen.Tests
         [Theory]
         [InlineData(PosDiscountType.POSCostOverSpecPrice, 350, 1, 2)]
         [InlineData(PosDiscountType.POSQntySpec, 10, 7, 2)]
+        [InlineData(PosDiscountType.POSCostOverSpecPrice, 150, 1, 1)]
         public void CostOver_GiftsScaleByTimesMetUpToMaxSatisfyRate(PosDiscountType kind, decimal price, decimal qty, decimal giftQty)
         {
             var plan = Plan("CO1", kind, PromotionSheetRangeFlag.全场, 1, 8m, kind == PosDiscountType.POSQntySpec ? 3 : 100);
@@ -216,7 +225,8 @@ namespace MellaFen.Tests
 
             var gift = Assert.Single(offer.Gifts);
             Assert.Equal(giftQty, gift.Qty);
-            Assert.Equal(1m, gift.BaseQty);
+            Assert.Equal(giftQty, Assert.Single(offer.Plan.Gifts).Qty);
+            Assert.Equal(giftQty > 1 ? 1m : 0m, gift.BaseQty);
             Assert.Equal(0m, plan.Gifts[0].Qty);
         }
 
@@ -228,11 +238,12 @@ namespace MellaFen.Tests
             var brand = new PromotionWorking { MasterId = 1, ModeType = PosDiscountType.POSCostOverSpecPrice, RangeFlag = PromotionSheetRangeFlag.品牌, BrandId = 5, SatisfyLimit = 100 };
             var category = new PromotionWorking { MasterId = 2, ModeType = PosDiscountType.POSCostOverSpecPrice, RangeFlag = PromotionSheetRangeFlag.分类, CategoryId = 1, CategoryCode = "01", SatisfyLimit = 50 };
             var whole = new PromotionWorking { MasterId = 3, ModeType = PosDiscountType.POSCostOverSpecPrice, RangeFlag = PromotionSheetRangeFlag.全场, SatisfyLimit = 100 };
+            var item = new PromotionWorking { MasterId = 4, ModeType = PosDiscountType.POSCostOverSpecPrice, RangeFlag = PromotionSheetRangeFlag.单品, ItemId = 1, SatisfyLimit = 50 };
 
-            var offers = new PromotionsCostOverBase(PosDiscountType.POSCostOverSpecPrice).GetOptimalPlans(new[] { brand, category, whole }, sales).ToList();
+            var offers = new PromotionsCostOverBase(PosDiscountType.POSCostOverSpecPrice).GetOptimalPlans(new[] { item, brand, category, whole }, sales).ToList();
 
-            Assert.Equal(new long[] { 2, 3 }, offers.Select(f => f.Plan.MasterId));
-            Assert.Equal(120m, offers[1].Amount);
+            Assert.Equal(new long[] { 4, 2, 3 }, offers.Select(f => f.Plan.MasterId));
+            Assert.Equal(120m, offers[2].Amount);
         }
     }
 }

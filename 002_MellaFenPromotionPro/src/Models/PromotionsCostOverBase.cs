@@ -28,8 +28,6 @@ namespace MellaFen.Promotion.Pro.Models
         /// </summary>
         public IEnumerable<PromotionCostOver<T>> GetOptimalPlans<T>(IEnumerable<PromotionWorking> lstPlan, List<T> lstSale) where T : ISale
         {
-            long itemId=0;
-
             // Computed but not read below.
             var orderTime = DateTime.Now.Ticks.ToString();
             List<PromotionCostOver<T>> costOverPromotionLst = new List<PromotionCostOver<T>>();
@@ -40,6 +38,7 @@ namespace MellaFen.Promotion.Pro.Models
 
             foreach (var plan in groupPlan)
             {
+                long itemId=0;
                 decimal qty = 0M;
                 decimal amt = 0M;
                 decimal amt2 = 0M;
@@ -47,7 +46,7 @@ namespace MellaFen.Promotion.Pro.Models
                 foreach (var sale in lstSale)
                 {
 
-                    // itemId carries over between sales and plans; it ends up as the last matching
+                    // itemId carries over between sales of one plan; it ends up as the last matching
                     // plan item seen, or stays 0 if none matched.
                     foreach (var itId in plan.ItemIds) {
                         if (sale.ItemId == itId) {
@@ -188,10 +187,10 @@ namespace MellaFen.Promotion.Pro.Models
                     {
                         var ccp = (PromotionWorking)DeepCopy(pWorking);
                         //重新赋值
-                        if (satisfyRate > 1 && gifts != null && gifts.Count > 0)
+                        if (gifts != null && gifts.Count > 0)
                         {
-                            // Scaled gifts replace the copied plan's gifts only when the threshold
-                            // was met more than once.
+                            // The gift copies, with their quantities set and scaled, replace the
+                            // copied plan's gifts.
                             ccp.Gifts = gifts;
 
                         }
