@@ -22,6 +22,7 @@ namespace MellaFen.Tests
                 string geometry = null;
                 Assert.True(TestUtil.WaitUntil(() => (geometry = TestUtil.Xdotool("search --sync --onlyvisible --name FrmKeyBoard getwindowgeometry")).Contains("Position")));
                 Assert.Contains("Position: 123,234", geometry);
+                Assert.Contains("Geometry: 962x321", geometry);
             }
         }
 
