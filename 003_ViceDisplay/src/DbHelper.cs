@@ -53,9 +53,7 @@ namespace ViceDisplay
                 connection.Open();
                 DbCommand command = connection.CreateCommand();
                 command.CommandText = "SELECT param_value FROM vice_param WHERE param_key = @key";
-                DbParameter key = command.CreateParameter();
-                key.ParameterName = "@key";
-                command.Parameters.Add(key);
+                DbParameter key = AddParameter(command, "@key");
                 foreach (string k in keys)
                 {
                     key.Value = k;
@@ -69,6 +67,14 @@ namespace ViceDisplay
             return result;
         }
 
+        static DbParameter AddParameter(DbCommand command, string name)
+        {
+            DbParameter parameter = command.CreateParameter();
+            parameter.ParameterName = name;
+            command.Parameters.Add(parameter);
+            return parameter;
+        }
+
         internal static bool Save(DbConnection connection, Dictionary<string, string> keyValues)
         {
             try
@@ -78,12 +84,8 @@ namespace ViceDisplay
                     connection.Open();
                     DbCommand command = connection.CreateCommand();
                     command.CommandText = "REPLACE INTO vice_param (param_key, param_value) VALUES (@key, @value)";
-                    DbParameter key = command.CreateParameter();
-                    key.ParameterName = "@key";
-                    command.Parameters.Add(key);
-                    DbParameter value = command.CreateParameter();
-                    value.ParameterName = "@value";
-                    command.Parameters.Add(value);
+                    DbParameter key = AddParameter(command, "@key");
+                    DbParameter value = AddParameter(command, "@value");
                     foreach (var pair in keyValues)
                     {
                         key.Value = pair.Key;

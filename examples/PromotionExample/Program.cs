@@ -102,7 +102,7 @@ namespace PromotionExample
             Console.Write("pick (numbers, blank for none): ");
             string input = Console.ReadLine() ?? string.Empty;
             int pick = 0;
-            SelectedLst = input.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).Where(f => int.TryParse(f, out pick) && pick >= 1 && pick <= Lst.Count).Select(f => Lst[int.Parse(f) - 1]).ToList();
+            SelectedLst = input.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(f => int.TryParse(f, out pick) ? pick : 0).Where(f => f >= 1 && f <= Lst.Count).Select(f => Lst[f - 1]).ToList();
             SelectedGiftLst = (GiftLst ?? new List<PromotionGift>()).Where(f => SelectedLst.Any(g => g.MasterId == f.MasterId)).ToList();
             Console.WriteLine();
             return SelectedLst.Any() ? DialogResult.OK : DialogResult.Cancel;
