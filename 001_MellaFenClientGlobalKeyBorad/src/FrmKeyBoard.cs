@@ -51,8 +51,9 @@ namespace MellaFen.Client.GlobalKeyBorad
 			this.TopMost = true;
 			this.BringToFront();
 			
-			// The region starts 22 pixels down, so the top 22-pixel strip of the form is clipped.
-			Rectangle bounds = new Rectangle(0, 22, this.Width, this.Height);     //圆角矩形区域     
+			// The region starts 22 pixels down, so the top 22-pixel strip of the form is clipped, and
+			// ends at the form's bottom edge, so the bottom corners are rounded too.
+			Rectangle bounds = new Rectangle(0, 22, this.Width, this.Height - 22);     //圆角矩形区域     
             this.Region = new Region(this.GetRoundedRectPath(bounds, 10)); 	
             
             Hashtable channelProps = new Hashtable();

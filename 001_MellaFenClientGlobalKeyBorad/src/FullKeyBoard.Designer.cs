@@ -561,7 +561,7 @@ namespace MellaFen.Client.GlobalKeyBorad
             this.K.IsDirectionFill = true;
             this.K.IsDrawBorder = false;
             this.K.IsGrass = false;
-            this.K.Location = new System.Drawing.Point(616, 116);
+            this.K.Location = new System.Drawing.Point(553, 116);
             this.K.MyFont = new System.Drawing.Font("微软雅黑", 30F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.K.MyForeColor = System.Drawing.Color.White;
             this.K.MyText = "k";
@@ -616,7 +616,7 @@ namespace MellaFen.Client.GlobalKeyBorad
             this.J.IsDirectionFill = true;
             this.J.IsDrawBorder = false;
             this.J.IsGrass = false;
-            this.J.Location = new System.Drawing.Point(553, 116);
+            this.J.Location = new System.Drawing.Point(490, 116);
             this.J.MyFont = new System.Drawing.Font("微软雅黑", 30F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.J.MyForeColor = System.Drawing.Color.White;
             this.J.MyText = "j";
@@ -728,7 +728,7 @@ namespace MellaFen.Client.GlobalKeyBorad
             this.L.IsDirectionFill = true;
             this.L.IsDrawBorder = false;
             this.L.IsGrass = false;
-            this.L.Location = new System.Drawing.Point(490, 116);
+            this.L.Location = new System.Drawing.Point(616, 116);
             this.L.MyFont = new System.Drawing.Font("微软雅黑", 30F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.L.MyForeColor = System.Drawing.Color.White;
             this.L.MyText = "l";

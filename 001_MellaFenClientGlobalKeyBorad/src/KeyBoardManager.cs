@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace MellaFen.Client.GlobalKeyBorad
 {
@@ -73,8 +74,9 @@ namespace MellaFen.Client.GlobalKeyBorad
                         var stringBuilder = new StringBuilder();
                         stringBuilder.Append("\"");
                         // Wraps param in quotes and escapes inner quotes so the helper receives
-                        // one argument, e.g. a"b becomes "a\"b". A null param gives "".
-                        stringBuilder.Append(param == null ? null : param.Replace("\"", "\\\""));
+                        // one argument, e.g. a"b becomes "a\"b"; backslashes before a quote or at the
+                        // end are doubled, e.g. C:\dir\ becomes "C:\dir\\". A null param gives "".
+                        stringBuilder.Append(param == null ? null : Regex.Replace(param, @"(\\*)(""|$)", "$1$1$2").Replace("\"", "\\\""));
                         stringBuilder.Append("\"");
                         lock (_kbProcessLock)
                         {
@@ -137,15 +139,16 @@ namespace MellaFen.Client.GlobalKeyBorad
 
         /// <summary>
         /// Kills the first process with the helper's name, then the tracked one. Errors are
-        /// swallowed and _kbProcess is always cleared.
+        /// swallowed, the Process objects are released and _kbProcess is always cleared.
         /// </summary>
         public void Dispose()
         {
+            var array = new Process[0];
             try
             {
                 if (_kbProcess != null)
                 {
-                    var array = Process.GetProcesses();
+                    array = Process.GetProcesses();
                     foreach (var item in array)
                     {
                         if (!(item.ProcessName == "MellaFen.Client.GlobalKeyBorad"))
@@ -164,6 +167,14 @@ namespace MellaFen.Client.GlobalKeyBorad
             }
             catch
             {
+            }
+            foreach (var item in array)
+            {
+                item.Dispose();
+            }
+            if (_kbProcess != null)
+            {
+                _kbProcess.Dispose();
             }
             _kbProcess = null;
         }

@@ -80,9 +80,9 @@ namespace MellaFen.Promotion.Pro
 						{
 							// With splitting on, the first SatisfyLimit-1 lines are skipped and
 							// discounting starts at the Nth unit. With limit 3 and five units,
-							// units 3 to 5 are discounted. The counter runs over every line,
-							// including ones not allowing promotion.
-							if (i++ < planA.SatisfyLimit)
+							// units 3 to 5 are discounted. The counter runs over the lines
+							// allowing promotion only.
+							if (sale.AllowPromotion && i++ < planA.SatisfyLimit)
 							{//#PSEUDOCODE	2.  前N个满足促销且满足金额促销
 								continue;
 							}
@@ -253,8 +253,8 @@ namespace MellaFen.Promotion.Pro
 					return false;
 				}
 
-				// Item quantity includes lines not allowing promotion, unlike the other scopes.
-				saleQty = lstSale.Where(f => f.ItemId == currentSale.ItemId).Sum(f => f.Qty);
+				// Item quantity counts only lines allowing promotion, as in the other scopes.
+				saleQty = lstSale.Where(f => f.AllowPromotion && f.ItemId == currentSale.ItemId).Sum(f => f.Qty);
 				//#PSEUDOCODE				17. 检查已经比较过的单据,并开启"只能使用一个方案"后,会直接跳过当前比较,进入下一轮
 				var hasComputedPlanIs = lstPlan.Where(f => lstSale.Any(g =>
 				{
@@ -297,8 +297,8 @@ namespace MellaFen.Promotion.Pro
 					int i = 1;
 					foreach (var sale in lstSale)
 					{
-						// Unlike the other scopes, AllowPromotion is not checked per line here.
-						if (sale.ItemId == planI.ItemId)
+						// As in the other scopes, AllowPromotion is checked per line here.
+						if (sale.AllowPromotion && sale.ItemId == planI.ItemId)
 						{
 							if (PromotionParams.Current.IsPromotionQtyNsNz)
 							{

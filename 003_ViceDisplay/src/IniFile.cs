@@ -11,7 +11,7 @@ namespace ViceDisplay
     public class IniFile
     {
         [DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
-        static extern long WritePrivateProfileString(string strSection, string strKey, string strVal, string strFilePath);
+        static extern int WritePrivateProfileString(string strSection, string strKey, string strVal, string strFilePath);
 
         [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
         static extern int GetPrivateProfileString(string strSection, string strKey, string strDef,

@@ -18,11 +18,11 @@ namespace ViceDisplay
         [Category("属性"), DefaultValue(true), EditorBrowsable(EditorBrowsableState.Always), Browsable(true), Description("获取或设置一个值，该值表示是否执行重写的OnCellPainting事件。")]
         public bool OverrideCellPaintingFlag
         {
-            // An auto-property starts as false whatever the DefaultValue attribute says, so the
-            // override stays off until it is set.
+            // Starts as true, as the DefaultValue attribute says, so the override is on until it
+            // is set off.
             get;
             set;
-        }
+        } = true;
 
         public MyDataGridView()
         {

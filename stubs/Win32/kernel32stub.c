@@ -63,7 +63,7 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     return size > 0 ? (int)strlen(retVal) : 0;
 }
 
-long WritePrivateProfileString(const char *section, const char *key, const char *val, const char *file)
+int WritePrivateProfileString(const char *section, const char *key, const char *val, const char *file)
 {
     char *line = NULL, *copy = NULL;
     char *out = NULL;

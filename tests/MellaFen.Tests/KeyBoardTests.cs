@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using MellaFen.Client.GlobalKeyBorad;
 using SISS.ExControls;
@@ -41,6 +42,11 @@ namespace MellaFen.Tests
             var keyboard = new FullKeyBoard();
             string output = TestUtil.NativeOutput(() => TestUtil.Raise(Key(keyboard, "Q"), "OnClick", EventArgs.Empty));
             Assert.Equal("keybd_event 81 down\nkeybd_event 81 up\n", output);
+
+            // The middle row's letter keys, left to right.
+            int top = Key(keyboard, "A").Top;
+            var row = keyboard.Controls.OfType<ButtonForPos>().Where(k => k.Top == top && k.MyText.Length == 1 && char.IsLetter(k.MyText[0])).OrderBy(k => k.Left);
+            Assert.Equal("asdfghjkl", string.Concat(row.Select(k => k.MyText)));
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using MellaFen.Promotion.Pro;
 using MellaFen.Promotion.Pro.Models;
 using MellaFen.WebApi.Client.Common.Models;
 using Mono.Data.Sqlite;
+using MySqlConnector;
 using Xunit;
 
 namespace MellaFen.Tests
@@ -130,6 +131,16 @@ namespace MellaFen.Tests
             Assert.Equal(2.5m, plan.SpecialPrice);
             Assert.Equal(3m, plan.SaleLimited);
             Assert.Equal(0m, plan.MemberLimited);
+
+            // One reader on the server database, twice: the second time for another tenant.
+            var server = new MySqlConnection(SettingTests.Server);
+            var create = new MySqlCommand("DROP TABLE IF EXISTS PromotionWorkings;" + schema + "INSERT INTO PromotionWorkings (TenantId, ModelType, SheetNo) VALUES (7, 1, 'SP1'), (8, 1, 'SP2');", server);
+            server.Open();
+            create.ExecuteNonQuery();
+            server.Close();
+            reader.DbSet(server, new MySqlParameter[0], new MySqlCommand { Connection = server }, new MySqlDataAdapter());
+            Assert.Equal("SP1", Assert.Single(reader.Read(7, PosDiscountType.POSSpecPrice)).SheetNo);
+            Assert.Equal("SP2", Assert.Single(reader.Read(8, PosDiscountType.POSSpecPrice)).SheetNo);
         }
 
         [Fact]
@@ -212,6 +223,30 @@ namespace MellaFen.Tests
             Assert.Equal(new[] { 10m, 10m, 5m, 5m }, sales.Select(f => f.Price));
         }
 
+        [Fact]
+        public void QntySpecDiscount_LinesNotAllowingPromotionNeitherCountNorChange()
+        {
+            var plans = new List<PromotionWorking> { new PromotionWorking { SheetNo = "QD1", ModeType = PosDiscountType.QntySpecDiscount, RangeFlag = PromotionSheetRangeFlag.Item, ItemId = 5, WelfareValue = 50, SatisfyLimit = 2 } };
+            var sales = new List<SaleFlow> { Line(1, 5, 1, 10m) };
+            sales[0].AllowPromotion = false;
+            Scan(plans, sales, Line(2, 5, 1, 10m));
+            Assert.Equal(new[] { 10m, 10m }, sales.Select(f => f.Price));
+
+            // Sheet-wide with splitting: the Nth unit is counted among the lines allowing promotion.
+            plans[0].RangeFlag = PromotionSheetRangeFlag.Sheet;
+            sales[1].Qty = 2;
+            PromotionParams.Current = new PromotionParams { IsPromotionQtyNsNz = true };
+            try
+            {
+                Scan(plans, sales, sales[1]);
+            }
+            finally
+            {
+                PromotionParams.Current = null;
+            }
+            Assert.Equal(new[] { 10m, 10m, 5m }, sales.Select(f => f.Price));
+        }
+
         [Theory]
         [InlineData(PosDiscountType.POSCostOverSpecPrice, 350, 1, 2)]
         [InlineData(PosDiscountType.POSQntySpec, 10, 7, 2)]
@@ -244,6 +279,26 @@ namespace MellaFen.Tests
 
             Assert.Equal(new long[] { 4, 2, 3 }, offers.Select(f => f.Plan.MasterId));
             Assert.Equal(120m, offers[2].Amount);
+        }
+
+        [Fact]
+        public void CostOver_AutoSelectKeepsTheHighestThresholdOfEachGroup()
+        {
+            var sales = new List<SaleFlow> { Line(1, 1, 1, 120m), Line(2, 2, 1, 60m) };
+            var plans = new[] {
+                new PromotionWorking { MasterId = 1, ModeType = PosDiscountType.POSCostOverSpecPrice, RangeFlag = PromotionSheetRangeFlag.单品, ItemId = 1, SatisfyLimit = 50 },
+                new PromotionWorking { MasterId = 2, ModeType = PosDiscountType.POSCostOverSpecPrice, RangeFlag = PromotionSheetRangeFlag.单品, ItemId = 1, SatisfyLimit = 100 },
+                new PromotionWorking { MasterId = 3, ModeType = PosDiscountType.POSCostOverSpecPrice, RangeFlag = PromotionSheetRangeFlag.单品, ItemId = 2, SatisfyLimit = 50 } };
+            PromotionParams.Current = new PromotionParams { IsAutoSelectOptimalPlan = true };
+            try
+            {
+                var offers = new PromotionsCostOverBase(PosDiscountType.POSCostOverSpecPrice).GetOptimalPlans(plans, sales).ToList();
+                Assert.Equal(new long[] { 2, 3 }, offers.Select(f => f.Plan.MasterId));
+            }
+            finally
+            {
+                PromotionParams.Current = null;
+            }
         }
     }
 }

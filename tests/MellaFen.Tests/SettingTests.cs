@@ -15,7 +15,7 @@ namespace MellaFen.Tests
     /// </summary>
     public class SettingTests
     {
-        static readonly string Server = Environment.GetEnvironmentVariable("VICE_TEST_SERVER") ?? "Server=localhost;Database=vice_test;User ID=vice;Password=vice";
+        internal static readonly string Server = Environment.GetEnvironmentVariable("VICE_TEST_SERVER") ?? "Server=localhost;Database=vice_test;User ID=vice;Password=vice";
         readonly string _dir = Path.Combine(Path.GetTempPath(), "vice" + Guid.NewGuid().ToString("N"));
 
         public SettingTests()

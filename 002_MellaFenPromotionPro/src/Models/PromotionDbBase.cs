@@ -48,15 +48,16 @@ namespace MellaFen.Promotion.Pro.Models
         protected IList<PromotionWorking> GetPlans(long tenantId, PosDiscountType modelType)
         {
             var dtTable = new DataTable();
-            // The using block disposes the stored connection, so a second call works with a
-            // disposed connection.
-            using (DbConnection connection = _dbConnection)
+            // The stored connection is closed after each call but not disposed, so later calls
+            // can open it again.
+            DbConnection connection = _dbConnection;
             {
                 try
                 {
-                    // The shared command keeps its parameters, and each call adds @TenantId and
-                    // @ModelType again.
+                    // The shared command keeps its parameters, so the last call's @TenantId and
+                    // @ModelType are cleared before they are added again.
                     _dbCommand.CommandText = "SELECT * FROM PromotionWorkings WHERE ModelType = @ModelType AND TenantId = @TenantId";
+                    _dbCommand.Parameters.Clear();
                     _dbDataAdapter.SelectCommand = _dbCommand;
                     // Parameters are built from the element type of the supplied array, so the
                     // array type must match the provider.
@@ -81,6 +82,10 @@ namespace MellaFen.Promotion.Pro.Models
                 {
                     // Rethrowing with "throw ex" resets the stack trace to this method.
                     throw ex;
+                }
+                finally
+                {
+                    connection.Close();
                 }
             }
 

@@ -47,9 +47,9 @@ namespace MellaFen.Promotion.Pro.Models
                 {
 
                     // itemId carries over between sales of one plan; it ends up as the last matching
-                    // plan item seen, or stays 0 if none matched.
+                    // plan item seen on a sale allowing promotion, or stays 0 if none matched.
                     foreach (var itId in plan.ItemIds) {
-                        if (sale.ItemId == itId) {
+                        if (sale.ItemId == itId && sale.AllowPromotion) {
                             itemId = itId;
                         }
                     }
@@ -220,9 +220,8 @@ namespace MellaFen.Promotion.Pro.Models
 
                 // Highest threshold per batch, range, item, category and brand.
                 var maxSatisfyLimitPlans = costOverPromotionLst.GroupBy(f => new { f.Plan.BatchNo, f.Plan.RangeFlag,  f.Plan.ItemId, f.Plan.CategoryCode, f.Plan.BrandId }).Select(s => new { s.Key.BatchNo, s.Key.RangeFlag,  s.Key.ItemId, s.Key.CategoryCode, s.Key.BrandId, MaxSatisfyLimit = s.Max(g => g.Plan.SatisfyLimit) });
-                // Keeps candidates whose threshold equals a group maximum in the same range flag
-                // only, so other key parts are not compared here.
-                var rs = costOverPromotionLst.Where(f => maxSatisfyLimitPlans.Any(g => g.RangeFlag == f.Plan.RangeFlag &&   g.MaxSatisfyLimit == f.Plan.SatisfyLimit));
+                // Keeps candidates whose threshold equals the maximum of their own group.
+                var rs = costOverPromotionLst.Where(f => maxSatisfyLimitPlans.Any(g => g.BatchNo == f.Plan.BatchNo && g.RangeFlag == f.Plan.RangeFlag && g.ItemId == f.Plan.ItemId && g.CategoryCode == f.Plan.CategoryCode && g.BrandId == f.Plan.BrandId &&   g.MaxSatisfyLimit == f.Plan.SatisfyLimit));
                 return rs;
             }
 
