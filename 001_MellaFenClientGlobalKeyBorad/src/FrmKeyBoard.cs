@@ -18,7 +18,6 @@ namespace MellaFen.Client.GlobalKeyBorad
 	{
 		private Task _receiveThread;
 		private Point mousePoint;
-		private int i = 0;
 		private IContainer components;
 		private FullKeyBoard fullKeyBoard1;
 		private PanelEx panelEx1;
@@ -38,9 +37,9 @@ namespace MellaFen.Client.GlobalKeyBorad
 				// Expects "x,y" with the comma not first, e.g. "100,600". Bad numbers fall into
 				// the catch and keep the designer location.
 				if (args.Length > 0) {
-					string ltion = args[0];
-					if (ltion.IndexOf(",") > 0) {
-						this.Location = new Point(Convert.ToInt32(ltion.Split(new char[] {','})[0]), Convert.ToInt32(ltion.Split(new char[] {','})[1]));
+					string location = args[0];
+					if (location.IndexOf(",") > 0) {
+						this.Location = new Point(Convert.ToInt32(location.Split(new char[] {','})[0]), Convert.ToInt32(location.Split(new char[] {','})[1]));
 					}
 				}
 			} catch {}
@@ -127,7 +126,6 @@ namespace MellaFen.Client.GlobalKeyBorad
 		private void _receiveRun() {
 			while (true) {
 				try {
-					this.i++;
 					KeyBoardCMD cmd = KeyBoardObject.GetKeyBoardCmd();
 					if (cmd != null) {
 						if (cmd.CMDType == 1) {

@@ -17,24 +17,24 @@ namespace MellaFen.Client.GlobalKeyBorad
 
         private string _serverUri = "ipc://KeyboardServer/KeyboardObject";
 
-        private static KeyBoardManager _keyBoradManager;
+        private static KeyBoardManager _keyBoardManager;
 
         private Process _kbProcess;
 
         public static KeyBoardManager GetKeyBoardManager()
         {
-            if (_keyBoradManager == null)
+            if (_keyBoardManager == null)
             {
                 try
                 {
-                    _keyBoradManager = new KeyBoardManager();
+                    _keyBoardManager = new KeyBoardManager();
                 }
                 catch (Exception)
                 {
-                    _keyBoradManager = null;
+                    _keyBoardManager = null;
                 }
             }
-            return _keyBoradManager;
+            return _keyBoardManager;
         }
 
         /// <summary>
@@ -59,17 +59,17 @@ namespace MellaFen.Client.GlobalKeyBorad
         /// </summary>
         public int InitKeyBoard(string startupPath, string param)
         {
-            var num = 0;
+            var result = 0;
             if (string.IsNullOrEmpty(startupPath))
             {
-                num = 1;
+                result = 1;
             }
             else
             {
                 try
                 {
-                    var text = Path.Combine(startupPath, "MellaFen.Client.GlobalKeyBorad.exe");
-                    if (File.Exists(text))
+                    var exePath = Path.Combine(startupPath, "MellaFen.Client.GlobalKeyBorad.exe");
+                    if (File.Exists(exePath))
                     {
                         var stringBuilder = new StringBuilder();
                         stringBuilder.Append("\"");
@@ -83,16 +83,16 @@ namespace MellaFen.Client.GlobalKeyBorad
                             try
                             {
                                 _kbProcess = new Process();
-                                _kbProcess.StartInfo = new ProcessStartInfo(text, stringBuilder.ToString());
+                                _kbProcess.StartInfo = new ProcessStartInfo(exePath, stringBuilder.ToString());
                                 _kbProcess.Start();
                             }
                             catch (Exception)
                             {
-                                num = 4;
+                                result = 4;
                                 try
                                 {
                                     // Kills a process that may have partly started; any error from
-                                    // Kill is ignored so num stays 4.
+                                    // Kill is ignored so result stays 4.
                                     _kbProcess.Kill();
                                 }
                                 catch
@@ -105,10 +105,10 @@ namespace MellaFen.Client.GlobalKeyBorad
                 }
                 catch (Exception)
                 {
-                    num = 3;
+                    result = 3;
                 }
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -117,24 +117,22 @@ namespace MellaFen.Client.GlobalKeyBorad
         /// </summary>
         public bool Send(KeyBoardCMD cmd)
         {
-            var flag = false;
+            var sent = false;
             try
             {
                 // Only builds a proxy; the IPC channel is first contacted by the Send call below.
                 var keyBoardObject = (KeyBoardObject)Activator.GetObject(typeof(KeyBoardObject), _serverUri);
                 keyBoardObject.Send(cmd);
-                flag = true;
+                sent = true;
             }
-            catch (System.Runtime.Remoting.RemotingException ex)
+            catch (System.Runtime.Remoting.RemotingException)
             {
-                var message = ex.Message;
-                flag = false;
+                sent = false;
             }
-            catch (Exception ex2)
+            catch (Exception)
             {
-                var message2 = ex2.Message;
             }
-            return flag;
+            return sent;
         }
 
         /// <summary>
@@ -143,23 +141,23 @@ namespace MellaFen.Client.GlobalKeyBorad
         /// </summary>
         public void Dispose()
         {
-            var array = new Process[0];
+            var processes = new Process[0];
             try
             {
                 if (_kbProcess != null)
                 {
-                    array = Process.GetProcesses();
-                    foreach (var item in array)
+                    processes = Process.GetProcesses();
+                    foreach (var process in processes)
                     {
-                        if (!(item.ProcessName == "MellaFen.Client.GlobalKeyBorad"))
+                        if (!(process.ProcessName == "MellaFen.Client.GlobalKeyBorad"))
                         {
                             continue;
                         }
-                        for (var i = 0; i < item.Threads.Count; i++)
+                        for (var i = 0; i < process.Threads.Count; i++)
                         {
-                            item.Threads[i].Dispose();
+                            process.Threads[i].Dispose();
                         }
-                        item.Kill();
+                        process.Kill();
                         break;
                     }
                     _kbProcess.Kill();
@@ -168,9 +166,9 @@ namespace MellaFen.Client.GlobalKeyBorad
             catch
             {
             }
-            foreach (var item in array)
+            foreach (var process in processes)
             {
-                item.Dispose();
+                process.Dispose();
             }
             if (_kbProcess != null)
             {

@@ -25,11 +25,11 @@ namespace MellaFen.Client.GlobalKeyBorad
         /// </summary>
         private static Queue<KeyBoardCMD> cmdQueue = new Queue<KeyBoardCMD>(10);
 
-        private static object _viceFromStatusLock = new object();
-        private static int _viceFromStatus = 1;
+        private static object _keyBoardFromStatusLock = new object();
+        private static int _keyBoardFromStatus = 1;
         public bool Send(KeyBoardCMD cmd)
         {
-            var flag = false;
+            var queued = false;
             // Null commands are rejected and return false.
             if (cmd != null)
             {
@@ -38,14 +38,14 @@ namespace MellaFen.Client.GlobalKeyBorad
                     try
                     {
                         cmdQueue.Enqueue(cmd);
-                        flag = true;
+                        queued = true;
                     }
                     catch
                     {
                     }
                 }
             }
-            return flag;
+            return queued;
         }
 
         /// <summary>
@@ -73,12 +73,12 @@ namespace MellaFen.Client.GlobalKeyBorad
 
         public int GetKeyBoardFromStatus()
         {
-            var num = 1;
-            lock (_viceFromStatusLock)
+            var status = 1;
+            lock (_keyBoardFromStatusLock)
             {
-                num = _viceFromStatus;
+                status = _keyBoardFromStatus;
             }
-            return num;
+            return status;
         }
     }
 }
