@@ -28,12 +28,12 @@ namespace MellaFen.Promotion.Pro
             var nowNamespace = typeof(PromotionsSpecPrice).Namespace;
             // Promotions run in the order the helper returns them, and each may overwrite prices
             // set by an earlier one on the same sale rows.
-            foreach (PosDiscountType eo in pluPromotions)
+            foreach (PosDiscountType promotion in pluPromotions)
             {
                 // The instance is used without a null check, so every value from
                 // GetAllPLUPromotions must map to a parameterless class implementing
                 // IPLUPromotion.
-                var instance = asmNow.CreateInstance(string.Format("{0}.{1}", nowNamespace, EnumHelper.PromotionTransNo(eo))) as IPLUPromotion;
+                var instance = asmNow.CreateInstance(string.Format("{0}.{1}", nowNamespace, EnumHelper.PromotionTransNo(promotion))) as IPLUPromotion;
                 instance.Compute(lstPlan, lstSale, currentSale, affect);
             }
 
@@ -54,18 +54,18 @@ namespace MellaFen.Promotion.Pro
             var asmNow = Assembly.GetExecutingAssembly();
             var nowNamespace = typeof(PromotionsSpecPrice).Namespace;
             var costOverPlans = new List<PromotionCostOver<T>>();
-            foreach (PosDiscountType eo in accountPromotions)
+            foreach (PosDiscountType promotion in accountPromotions)
             {
-                string typeName = string.Format("{0}.{1}", nowNamespace, EnumHelper.PromotionTransNo(eo));
+                string typeName = string.Format("{0}.{1}", nowNamespace, EnumHelper.PromotionTransNo(promotion));
 
-                var tp = asmNow.GetType(typeName);
+                var type = asmNow.GetType(typeName);
 
                 var objCreateArray = new List<object>();
                 // Only an IPromotionWorkingSelect constructor parameter is filled; a constructor
                 // needing any other argument gets no match, and the instance stays null.
-                foreach (var paragram in tp.GetConstructors().FirstOrDefault().GetParameters())
+                foreach (var parameter in type.GetConstructors().FirstOrDefault().GetParameters())
                 {
-                    if (paragram.ParameterType.Equals(typeof(IPromotionWorkingSelect)))
+                    if (parameter.ParameterType.Equals(typeof(IPromotionWorkingSelect)))
                     {
                         objCreateArray.Add(promotionSelected);
                     }

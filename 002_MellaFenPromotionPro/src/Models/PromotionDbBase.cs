@@ -50,43 +50,40 @@ namespace MellaFen.Promotion.Pro.Models
             var dtTable = new DataTable();
             // The stored connection is closed after each call but not disposed, so later calls
             // can open it again.
-            DbConnection connection = _dbConnection;
+            try
             {
-                try
-                {
-                    // The shared command keeps its parameters, so the last call's @TenantId and
-                    // @ModelType are cleared before they are added again.
-                    _dbCommand.CommandText = "SELECT * FROM PromotionWorkings WHERE ModelType = @ModelType AND TenantId = @TenantId";
-                    _dbCommand.Parameters.Clear();
-                    _dbDataAdapter.SelectCommand = _dbCommand;
-                    // Parameters are built from the element type of the supplied array, so the
-                    // array type must match the provider.
-                    Type parameterT = _dbParameter.GetType().GetElementType();
+                // The shared command keeps its parameters, so the last call's @TenantId and
+                // @ModelType are cleared before they are added again.
+                _dbCommand.CommandText = "SELECT * FROM PromotionWorkings WHERE ModelType = @ModelType AND TenantId = @TenantId";
+                _dbCommand.Parameters.Clear();
+                _dbDataAdapter.SelectCommand = _dbCommand;
+                // Parameters are built from the element type of the supplied array, so the
+                // array type must match the provider.
+                Type parameterType = _dbParameter.GetType().GetElementType();
 
 
-                    var tenantIdPara = Activator.CreateInstance(parameterT) as DbParameter;
-                    tenantIdPara.ParameterName = "@TenantId";
-                    tenantIdPara.Value = tenantId;
-                    _dbCommand.Parameters.Add(tenantIdPara);
+                var tenantIdPara = Activator.CreateInstance(parameterType) as DbParameter;
+                tenantIdPara.ParameterName = "@TenantId";
+                tenantIdPara.Value = tenantId;
+                _dbCommand.Parameters.Add(tenantIdPara);
 
-                    var modelTypePara = Activator.CreateInstance(parameterT) as DbParameter;
-                    modelTypePara.ParameterName = "@ModelType";
-                    // ModelType is stored as a short matching the enum value.
-                    modelTypePara.Value = (short)modelType;
-                    _dbCommand.Parameters.Add(modelTypePara);
+                var modelTypePara = Activator.CreateInstance(parameterType) as DbParameter;
+                modelTypePara.ParameterName = "@ModelType";
+                // ModelType is stored as a short matching the enum value.
+                modelTypePara.Value = (short)modelType;
+                _dbCommand.Parameters.Add(modelTypePara);
 
-                    connection.Open();
-                    _dbDataAdapter.Fill(dtTable);
-                }
-                catch (DbException ex)
-                {
-                    // Rethrowing with "throw ex" resets the stack trace to this method.
-                    throw ex;
-                }
-                finally
-                {
-                    connection.Close();
-                }
+                _dbConnection.Open();
+                _dbDataAdapter.Fill(dtTable);
+            }
+            catch (DbException ex)
+            {
+                // Rethrowing with "throw ex" resets the stack trace to this method.
+                throw ex;
+            }
+            finally
+            {
+                _dbConnection.Close();
             }
 
             return dtTable.ConvertTo<PromotionWorking>();

@@ -28,8 +28,6 @@ namespace MellaFen.Promotion.Pro.Models
         /// </summary>
         public IEnumerable<PromotionCostOver<T>> GetOptimalPlans<T>(IEnumerable<PromotionWorking> lstPlan, List<T> lstSale) where T : ISale
         {
-            // Computed but not read below.
-            var orderTime = DateTime.Now.Ticks.ToString();
             List<PromotionCostOver<T>> costOverPromotionLst = new List<PromotionCostOver<T>>();
             // Rows sharing a master become one plan; its item, brand and category lists gather the
             // non-zero ids across those rows, and gifts come from the first row.
@@ -41,7 +39,7 @@ namespace MellaFen.Promotion.Pro.Models
                 long itemId=0;
                 decimal qty = 0M;
                 decimal amt = 0M;
-                decimal amt2 = 0M;
+                decimal saleAmt = 0M;
                 var lstOtherInPlanItemId = new List<long>();
                 foreach (var sale in lstSale)
                 {
@@ -91,9 +89,9 @@ namespace MellaFen.Promotion.Pro.Models
                     #region 累计优惠数量
                     if (isFind)
                     {
-                        amt2 += sale.Amount;
+                        saleAmt += sale.Amount;
                         // amt may use the original price, so a discounted line can still count at
-                        // full value toward the threshold; amt2 always keeps the actual sale
+                        // full value toward the threshold; saleAmt always keeps the actual sale
                         // amount.
                         amt += PromotionParams.Current.IsPromotionBySource ? (sale.OriginalPrice * sale.Qty) : sale.Amount;
                         qty += sale.Qty;
@@ -110,8 +108,8 @@ namespace MellaFen.Promotion.Pro.Models
                 var attr=typeof(PosDiscountType).GetField(plan.ModeType.ToString()).GetCustomAttributes(typeof(PromotionAttribute), false)[0] as PromotionAttribute;
                 // Qty-type offers test the quantity total and amount-type offers test the amount
                 // total; && binds tighter than ||.
-                var flg = attr.SendType == PromotionAttribute.PromotionSendType.Qty && plan.SatisfyLimit <= qty|| attr.SendType == PromotionAttribute.PromotionSendType.Amt && plan.SatisfyLimit <= amt;
-                if (flg)
+                var isSatisfied = attr.SendType == PromotionAttribute.PromotionSendType.Qty && plan.SatisfyLimit <= qty|| attr.SendType == PromotionAttribute.PromotionSendType.Amt && plan.SatisfyLimit <= amt;
+                if (isSatisfied)
                 {
 
                     int satisfyRate = 1;
@@ -185,21 +183,21 @@ namespace MellaFen.Promotion.Pro.Models
                     // for scopes other than a single item this depends on that row id.
                     foreach (var pWorking in lstPlan.Where(f=>f.MasterId==plan.MasterId && f.ItemId==itemId))
                     {
-                        var ccp = (PromotionWorking)DeepCopy(pWorking);
+                        var planCopy = (PromotionWorking)DeepCopy(pWorking);
                         //重新赋值
                         if (gifts != null && gifts.Count > 0)
                         {
                             // The gift copies, with their quantities set and scaled, replace the
                             // copied plan's gifts.
-                            ccp.Gifts = gifts;
+                            planCopy.Gifts = gifts;
 
                         }
                         costOverPromotionLst.Add(new PromotionCostOver<T>()
                         {
-                            Plan =ccp,
+                            Plan =planCopy,
                             OherInPlanItemIds = lstOtherInPlanItemId.ToArray(),
                             Amount = amt,
-                            SaleAmount = amt2,
+                            SaleAmount = saleAmt,
                             Qty = qty,
                             Gifts = gifts != null ? gifts.ToList() : null,
                             AccInstance = this
