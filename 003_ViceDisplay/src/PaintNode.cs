@@ -102,7 +102,7 @@ namespace ViceDisplay
                 // A percent Width is a fraction (0.45 stands for 45%), not 45.
                 if (model.TextStyle.IsPecent)
                 {
-                    curItemWidth = System.Convert.ToSingle((remainWidth - nonePercentTotalWidth) * model.TextStyle.Width);
+                    curItemWidth = (remainWidth - nonePercentTotalWidth) * model.TextStyle.Width;
                 }
                 else
                 {

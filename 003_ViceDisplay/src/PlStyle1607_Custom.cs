@@ -126,7 +126,7 @@ namespace ViceDisplay
                     _dgvItems_Price_Style = new TextStyle()
                     {
                         Width = 0.45F,
-                        TextFont = new System.Drawing.Font("微软雅黑", _itemFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134))),
+                        TextFont = new System.Drawing.Font(FontName, _itemFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134))),
                         FontBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black),
                         Align = TextAlign.Bottom,
                         IsPecent = true,

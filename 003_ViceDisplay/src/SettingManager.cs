@@ -130,17 +130,17 @@ namespace ViceDisplay
         }
 
         /// <summary>
-        /// Picks the loader by edition. ProductVer 0 is grouped with the ZM9 family. Editions that
+        /// Picks the loader by edition. Editions that
         /// match no branch get null rather than a default object, and LoadSetting relies on that
         /// null to keep its cached value.
         /// </summary>
         public SettingParam GetSetting()
         {
             SettingParam settingParam = null;
-            if ((int)StartParam.ProductVer == 0 || StartParam.ProductVer == ProductVerType.BALV3 ||  StartParam.ProductVer == ProductVerType.FSV9 || StartParam.ProductVer == ProductVerType.YYTV3 || StartParam.ProductVer == ProductVerType.BAKEV9)
+            if (StartParam.ProductVer == ProductVerType.ZM9 || StartParam.ProductVer == ProductVerType.BALV3 ||  StartParam.ProductVer == ProductVerType.FSV9 || StartParam.ProductVer == ProductVerType.YYTV3 || StartParam.ProductVer == ProductVerType.BAKEV9)
             {
                 // The database-backed editions share one loader. Any change to the keys or sources
-                // here affects BALV3, FSV9, YYTV3, BAKEV9 and the edition value 0 together.
+                // here affects ZM9, BALV3, FSV9, YYTV3 and BAKEV9 together.
                 settingParam = LoadZM9Setting();
             }
             else if (StartParam.ProductVer == ProductVerType.TDLS || StartParam.ProductVer == ProductVerType.TDCY)
@@ -319,7 +319,7 @@ namespace ViceDisplay
                         {
                             // Text that cannot be parsed as a decimal falls back to 1.5. For
                             // example, "abc" gives 1.5 and "2" gives 2.
-                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], (decimal)1.5);
+                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], 1.5m);
                         }
                     }
                 }
@@ -521,7 +521,7 @@ namespace ViceDisplay
                     {
                         if (settingValues != null && settingValues.Count > 0)
                         {
-                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], (decimal)1.5);
+                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], 1.5m);
                         }
                     }
                 }
@@ -638,7 +638,7 @@ namespace ViceDisplay
                     {
                         if (settingValues != null && settingValues.Count > 0)
                         {
-                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], (decimal)1.5);
+                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], 1.5m);
                         }
                     }
                 }
@@ -754,7 +754,7 @@ namespace ViceDisplay
                     {
                         if (settingValues != null && settingValues.Count > 0)
                         {
-                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], (decimal)1.5);
+                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], 1.5m);
                         }
                     }
                 }
@@ -921,7 +921,7 @@ namespace ViceDisplay
                     {
                         if (settingValues != null && settingValues.Count > 0)
                         {
-                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], (decimal)1.5);
+                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], 1.5m);
                         }
                     }
                 }
@@ -1034,7 +1034,7 @@ namespace ViceDisplay
                     {
                         if (settingValues != null && settingValues.Count > 0)
                         {
-                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], (decimal)1.5);
+                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], 1.5m);
                         }
                     }
                 }
@@ -1147,7 +1147,7 @@ namespace ViceDisplay
                     {
                         if (settingValues != null && settingValues.Count > 0)
                         {
-                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], (decimal)1.5);
+                            settingParam.PlayPicSpeed = SISString.TryToDecimal(settingValues[settingValues.Count - 1], 1.5m);
                         }
                     }
                 }
@@ -1235,7 +1235,7 @@ namespace ViceDisplay
             int result = 1;
             if (sParam != null)
             {
-                if ((int)StartParam.ProductVer == 0 || StartParam.ProductVer == ProductVerType.BALV3 ||  StartParam.ProductVer == ProductVerType.FSV9 || StartParam.ProductVer == ProductVerType.YYTV3 || StartParam.ProductVer == ProductVerType.BAKEV9)
+                if (StartParam.ProductVer == ProductVerType.ZM9 || StartParam.ProductVer == ProductVerType.BALV3 ||  StartParam.ProductVer == ProductVerType.FSV9 || StartParam.ProductVer == ProductVerType.YYTV3 || StartParam.ProductVer == ProductVerType.BAKEV9)
                 {
                     result = SaveZM9Setting(sParam);
                 }
