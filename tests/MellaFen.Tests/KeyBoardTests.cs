@@ -16,7 +16,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void K1_StartsAtThePositionItIsGiven()
+        public void StartsAtThePositionItIsGiven()
         {
             using (var helper = new Child("MellaFen.Client.GlobalKeyBorad.exe", "\"123,234\""))
             {
@@ -28,7 +28,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void K1_APositionItCannotReadKeepsTheDesigners()
+        public void APositionItCannotReadKeepsTheDesigners()
         {
             Assert.Equal(new Point(40, 50), new FrmKeyBoard(new[] { "40,50" }).Location);
             Point designer = new FrmKeyBoard(new string[0]).Location;
@@ -37,7 +37,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void K2_AKeyClickSendsItsKeyDownAndUp()
+        public void AKeyClickSendsItsKeyDownAndUp()
         {
             var keyboard = new FullKeyBoard();
             string output = TestUtil.NativeOutput(() => TestUtil.Raise(Key(keyboard, "Q"), "OnClick", EventArgs.Empty));
@@ -50,7 +50,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void K3_CapsRelabelsTheKeysAndSendsCaps()
+        public void CapsRelabelsTheKeysAndSendsCaps()
         {
             var keyboard = new FullKeyBoard();
             Assert.Equal("q", Key(keyboard, "Q").MyText);
@@ -64,7 +64,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void K4_DraggingMovesTheWindowWithTheGrabPoint()
+        public void DraggingMovesTheWindowWithTheGrabPoint()
         {
             var form = new FrmKeyBoard(new[] { "0,0" });
             var keyboard = TestUtil.Field<FullKeyBoard>(form, "fullKeyBoard1");
@@ -78,7 +78,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void K5_TheCloseKeyEndsTheHelper()
+        public void TheCloseKeyEndsTheHelper()
         {
             using (var helper = new Child("MellaFen.Client.GlobalKeyBorad.exe", "\"0,0\""))
             {
@@ -90,7 +90,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void K6_ThePosStartsMovesHidesShowsAndEndsTheKeyboard()
+        public void ThePosStartsMovesHidesShowsAndEndsTheKeyboard()
         {
             // A blank server argument makes the display that the stand-in starts end at once.
             using (var pos = new Child("PosStandIn.exe", "HBPOSEV9 \" \""))

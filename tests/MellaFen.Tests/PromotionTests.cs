@@ -49,7 +49,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void P1_ScanRunsEveryScanTimeKind()
+        public void ScanRunsEveryScanTimeKind()
         {
             var plans = new List<PromotionWorking> {
                 Plan("SP1", PosDiscountType.POSSpecPrice, PromotionSheetRangeFlag.Goods, 1, 2.5m),
@@ -66,7 +66,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void P2_CheckoutAppliesThePickedPlan()
+        public void CheckoutAppliesThePickedPlan()
         {
             var plans = new List<PromotionWorking> { Plan("CO1", PosDiscountType.POSCostOverSpecPrice, PromotionSheetRangeFlag.全场, 4, 8m, 50) };
             var sales = new List<SaleFlow> { Line(1, 1, 2, 15m), Line(2, 4, 3, 10m), Line(3, 4, 1, 7.5m) };
@@ -83,7 +83,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void P2_CancelOrUnmetThresholdChangesNothing()
+        public void CancelOrUnmetThresholdChangesNothing()
         {
             var plans = new List<PromotionWorking> { Plan("CO1", PosDiscountType.POSCostOverSpecPrice, PromotionSheetRangeFlag.全场, 4, 8m, 50) };
             var sales = new List<SaleFlow> { Line(1, 1, 2, 15m), Line(2, 4, 3, 10m) };
@@ -106,7 +106,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void P3_PlansOfOneKindFromTheDatabase()
+        public void PlansOfOneKindFromTheDatabase()
         {
             string db = Path.Combine(Path.GetTempPath(), "plans" + System.Guid.NewGuid().ToString("N") + ".db");
             string schema = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(PromotionFactory).Assembly.Location), "src", "PromotionWorkings.sql"));

@@ -81,7 +81,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void V5V6_Zm9FamilySavesAndLoadsThroughBothDatabasesAndXml()
+        public void Zm9FamilySavesAndLoadsThroughBothDatabasesAndXml()
         {
             Assert.Equal(0, Save(ProductVerType.BALV3, Sample()));
             Execute(new MySqlConnection(Server), "UPDATE vice_param SET param_value = '0' WHERE param_key = 'device_double_module'");
@@ -93,7 +93,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void V5_Zm9FlagsComeFromTheServerWhenTheLocalDatabaseHoldsNone()
+        public void Zm9FlagsComeFromTheServerWhenTheLocalDatabaseHoldsNone()
         {
             Assert.Equal(0, Save(ProductVerType.ZM9, Sample()));
             Execute(new SqliteConnection(StartParam.LocalConnStr), "DELETE FROM vice_param");
@@ -106,7 +106,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void V5V6_TdEditionsKeepFlagsAndLayoutInTheLocalDatabase()
+        public void TdEditionsKeepFlagsAndLayoutInTheLocalDatabase()
         {
             Assert.Equal(0, Save(ProductVerType.TDCY, Sample()));
 
@@ -123,14 +123,14 @@ namespace MellaFen.Tests
         [InlineData(ProductVerType.ESHOP5)]
         [InlineData(ProductVerType.EBEAUTY5)]
         [InlineData(ProductVerType.STOREV8)]
-        public void V5V6_XmlEditionsKeepEverythingInTheXmlFile(ProductVerType edition)
+        public void XmlEditionsKeepEverythingInTheXmlFile(ProductVerType edition)
         {
             Assert.Equal(0, Save(edition, Sample()));
             AssertCommon(Load(edition));
         }
 
         [Fact]
-        public void V5_Hbposev9IsAlwaysOnAndKeepsFullScreenPlay()
+        public void Hbposev9IsAlwaysOnAndKeepsFullScreenPlay()
         {
             var param = Sample();
             param.IsUseVice = false;
@@ -146,7 +146,7 @@ namespace MellaFen.Tests
         [InlineData(ProductVerType.ZM9, "device")]
         [InlineData(ProductVerType.SXPOS8, "device")]
         [InlineData(ProductVerType.EBEAUTY5, "pos")]
-        public void V5V6_TheLegacyIniListsAreReadWithoutXmlAndClearedAfterASave(ProductVerType edition, string section)
+        public void TheLegacyIniListsAreReadWithoutXmlAndClearedAfterASave(ProductVerType edition, string section)
         {
             // Lines over 1024 bytes are kept whole: a long list is read and cleared, a long line elsewhere stays.
             string note = "note=" + new string('y', 3010);
@@ -169,7 +169,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void V6_SaveReturnsItsFailureCodes()
+        public void SaveReturnsItsFailureCodes()
         {
             Assert.Equal(1, SettingManager.GetSettingManager().SaveSetting(null));
 
@@ -184,7 +184,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void V5_VitalSettingReadsShowItemListFromXml()
+        public void VitalSettingReadsShowItemListFromXml()
         {
             Assert.True(SettingManager.GetSettingManager().LoadVitalSettingFromXML().IsShowItemList);
             File.WriteAllText(StartParam.XmlFilePath, "<ViceSetting><show_item_list>1</show_item_list><show_item_list>0</show_item_list></ViceSetting>");
@@ -192,7 +192,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void V7_ErrorsAndInfoGoToTheDailyLogs()
+        public void ErrorsAndInfoGoToTheDailyLogs()
         {
             string day = DateTime.Now.ToString("yyyyMMdd");
             LogWriter.WriteErrLog(new InvalidOperationException("出错了 " + _dir));

@@ -14,10 +14,10 @@ namespace MellaFen.Tests
 
         [Theory]
         [InlineData("HBPOSEV9 server 01 0001 001 1001 1 pos")]
-        [InlineData("HBPOSEV9 server 01 0001 \" \" 1001 1 pos ViceV1")]
-        [InlineData("HBPOSEV9 server 01 0001 001 1001 -1 pos ViceV1")]
-        [InlineData("HBPOSEV9 server 01 0001 001 1001 x pos ViceV1")]
-        public void V1_BadArgumentsEndTheDisplayAtOnce(string args)
+        [InlineData("HBPOSEV9 server 01 0001 \" \" 1001 1 pos ViceBadArgs")]
+        [InlineData("HBPOSEV9 server 01 0001 001 1001 -1 pos ViceBadArgs")]
+        [InlineData("HBPOSEV9 server 01 0001 001 1001 x pos ViceBadArgs")]
+        public void BadArgumentsEndTheDisplayAtOnce(string args)
         {
             using (var display = new Child("ViceDisplay.exe", args))
             {
@@ -27,10 +27,10 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void V4_TheDisplayEndsWithTheMainPosProcess()
+        public void TheDisplayEndsWithTheMainPosProcess()
         {
             using (var pos = Process.Start(new ProcessStartInfo("sleep", "60") { UseShellExecute = false }))
-            using (var display = new Child("ViceDisplay.exe", string.Format(Args, pos.Id, "ViceV4")))
+            using (var display = new Child("ViceDisplay.exe", string.Format(Args, pos.Id, "ViceMainPos")))
             {
                 Assert.True(TestUtil.WaitUntil(() => TestUtil.Xdotool("search --onlyvisible --name ^ViceDisplay$") != ""));
                 Assert.False(display.Process.HasExited);
@@ -42,7 +42,7 @@ namespace MellaFen.Tests
         }
 
         [Fact]
-        public void V2V3_TheScreenFromTheSettingsShowsTheSaleThePosSends()
+        public void TheScreenFromTheSettingsShowsTheSaleThePosSends()
         {
             string dir = Path.Combine(Path.GetTempPath(), "vice" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
